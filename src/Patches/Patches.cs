@@ -34,8 +34,8 @@ namespace BetterLobbyCodes.Patches {
             sb.Append(lobbyCodeHeader + rtn + tabItem + lobbyID + rtn + rtn + pluginsUsedHeadr);
 
             // iterate plugins
-            foreach (var plugIfo in BepInEx.Bootstrap.Chainloader.PluginInfos) {
-                sb.Append($"{rtn}{tabItem}[{plugIfo.Value}]"); //Add all plugins to clipboard
+            foreach (var pluginInfo in BepInEx.Bootstrap.Chainloader.PluginInfos) {
+                sb.Append($"{rtn}{tabItem}[{pluginInfo.Value}]"); //Add all plugins to clipboard
             }
 
             sb.Append(rtn + rtn + gameInfoHeader + rtn + tabItem + "Game Mode: " + Enum.GetName(typeof(GameSettings.GameMode), LobbySettings.Instance.gamemodeSetting.setting) + rtn 
