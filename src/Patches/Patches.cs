@@ -11,7 +11,7 @@ namespace BetterLobbyCodes.Patches {
         private static string rtn = Environment.NewLine;
         private static string tabItem = "-\t";
 
-        private static readonly string pluginsUsedHeadr = "[Plugins Used]";
+        private static readonly string pluginsUsedHeader = "[Plugins Used]";
         private static readonly string lobbyCodeHeader = "[Lobby ID]";
         private static readonly string gameInfoHeader = "[Game Info]";
 
@@ -31,7 +31,7 @@ namespace BetterLobbyCodes.Patches {
                 .Property("Id") //Get Id var in currentLobby
                 .Field("Value") //Gets value in Id
                 .GetValue<ulong>().ToString(); //Turn it into a string
-            sb.Append(lobbyCodeHeader + rtn + tabItem + lobbyID + rtn + rtn + pluginsUsedHeadr);
+            sb.Append(lobbyCodeHeader + rtn + tabItem + lobbyID + rtn + rtn + pluginsUsedHeader);
 
             // iterate plugins
             foreach (var pluginInfo in BepInEx.Bootstrap.Chainloader.PluginInfos) {
