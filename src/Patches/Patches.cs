@@ -43,7 +43,7 @@ namespace BetterLobbyCodes.Patches {
                 + tabItem + "Friendly Fire: " + Enum.GetName(typeof(GameSettings.FriendlyFire), LobbySettings.Instance.friendlyFireSetting.setting) + rtn 
                 + tabItem + "Max Players: " + LobbyVisuals.Instance.lobbyPlayers.Length);
 
-            GUIUtility.systemCopyBuffer = sb + "";
+            GUIUtility.systemCopyBuffer = sb.ToString();
 
             return false;
         }
